@@ -22,18 +22,18 @@ namespace AllMiniChallengesWebService.Tests
             client = factory.CreateClient();
         }
 
-        private async Task<string> Post(string route, object body)
+        private async Task<HttpContent> Send(string route, object body)
         {
             var response = await client.PostAsJsonAsync("/Sandbox/" + route, body);
             response.EnsureSuccessStatusCode();
-            return await response.Content.ReadAsStringAsync();
+            return response.Content;
         }
 
-        private async Task<MiniCh8Model> Lookup(string route, object body)
-        {
-            var response = await client.PostAsJsonAsync("/Sandbox/" + route, body);
-            return await response.Content.ReadFromJsonAsync<MiniCh8Model>();
-        }
+        private async Task<string> Post(string route, object body) =>
+            await (await Send(route, body)).ReadAsStringAsync();
+
+        private async Task<MiniCh8Model> Lookup(string route, object body) =>
+            await (await Send(route, body)).ReadFromJsonAsync<MiniCh8Model>();
 
         [Fact]
         public async Task MiniCh1GreetsUser()
