@@ -22,10 +22,8 @@ namespace AllMiniChallengesWebService.Controllers
         [Route("miniCh1")]
         public string MiniCh1(MiniCh1Model item)
         {
-            string test2;
             // A null or missing userName concatenates as empty, giving "Hello ".
-            test2 = "Hello " + item.userName;
-            return test2;
+            return "Hello " + item.userName;
         }
 
         // MiniChallenge2
@@ -43,9 +41,7 @@ namespace AllMiniChallengesWebService.Controllers
         [Route("miniCh3")]
         public string miniChallenge3(MiniCh3Model item)
         {
-            string test;
-            test = "Hi " + item.name + ", you woke up at " + item.time + " " + item.AMorPM + ".";
-            return test;
+            return "Hi " + item.name + ", you woke up at " + item.time + " " + item.AMorPM + ".";
         }
 
         // MiniChallenge4
@@ -116,13 +112,12 @@ namespace AllMiniChallengesWebService.Controllers
             {
                 reversedText += user.Substring(i, 1);
             }
-            string reveresedUser = reversedText;
             // Moves the trailing '-' back to the front: "021-" splits into minus "-" and final
             // "021", giving "-021". Leading zeros from trailing zeros in the input are kept.
             if (reversedText.Contains("-"))
             {
-                minus = reveresedUser.Remove(0, reveresedUser.Length - 1);
-                final = reveresedUser.Remove(reveresedUser.Length - 1, 1);
+                minus = reversedText.Remove(0, reversedText.Length - 1);
+                final = reversedText.Remove(reversedText.Length - 1, 1);
                 results = string.Format("Original: {0}, Reversed: {1}", item.number, minus + final);
             }
             else
@@ -242,13 +237,11 @@ namespace AllMiniChallengesWebService.Controllers
         [Route("getRandomStudent")]
         public MiniCh8Model getRandomStuent()
         {
-            MiniCh8Model result = new MiniCh8Model();
             // Next's upper bound is exclusive, so the index ranges over 0 to Count - 1.
             Random random = new Random();
 
             int rand = random.Next(0, studentDirectory.Count);
-            result = studentDirectory[rand];
-            return result;
+            return studentDirectory[rand];
         }
 
         [HttpPost]
