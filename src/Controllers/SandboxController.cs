@@ -106,11 +106,11 @@ namespace AllMiniChallengesWebService.Controllers
             string final = "";
 
             // Negative numbers render with a leading '-', which lands at the end after reversing.
-            string user = item.number.ToString();
+            string numberText = item.number.ToString();
             // Walks the string from the last character to the first; -120 becomes "021-".
-            for (int i = user.Length - 1; i >= 0; i--)
+            for (int i = numberText.Length - 1; i >= 0; i--)
             {
-                reversedText += user.Substring(i, 1);
+                reversedText += numberText.Substring(i, 1);
             }
             // Moves the trailing '-' back to the front: "021-" splits into minus "-" and final
             // "021", giving "-021". Leading zeros from trailing zeros in the input are kept.
@@ -235,7 +235,7 @@ namespace AllMiniChallengesWebService.Controllers
 
         [HttpGet]
         [Route("getRandomStudent")]
-        public MiniCh8Model getRandomStuent()
+        public MiniCh8Model getRandomStudent()
         {
             // Next's upper bound is exclusive, so the index ranges over 0 to Count - 1.
             Random random = new Random();
@@ -353,13 +353,13 @@ namespace AllMiniChallengesWebService.Controllers
         public string RandomRestaurant(MiniCh9Model item)
         {
             string output = "";
-            string[] list1 = new string[] {"In-N-Out", "The Habit", "Five Guys", "Burger King", "McDonalds", "Jack In The Box", 
+            string[] burgerRestaurants = new string[] {"In-N-Out", "The Habit", "Five Guys", "Burger King", "McDonalds", "Jack In The Box", 
                 "Carl's Jr.", "Squeeze burger", "Moo Moo's Burger Barn", "Nation's Giant Hamburgers" };
 
-            string[] list2 = new string[] {"Eddie's Pizza", "Dominoe's Pizza", "Little Caesars", "Pizza Hut", "Mountain Mike's Pizza", 
+            string[] pizzaRestaurants = new string[] {"Eddie's Pizza", "Dominoe's Pizza", "Little Caesars", "Pizza Hut", "Mountain Mike's Pizza", 
                 "Round Table Pizza", "Papa Murphy's Pizza", "Blaze Pizza", "Michael's New York Style Pizza", "Pizza Guys" };
 
-            string[] list3 = new string[] {"La Super Estrella", "Mi Ranchito", "La Mayita", "Pollo Loco", "Tepa Taqueria", "Carolina's Grill",
+            string[] mexicanRestaurants = new string[] {"La Super Estrella", "Mi Ranchito", "La Mayita", "Pollo Loco", "Tepa Taqueria", "Carolina's Grill",
                 "Don Rafa's Taco Shop", "El Grullense Taco Truck", "La Doña - Taquería & Birriería", "Las Casuelas"};
 
             // Any other value, including null, falls through every branch, and the method returns
@@ -368,20 +368,20 @@ namespace AllMiniChallengesWebService.Controllers
             {
                 Random rnd = new Random();
                 // The upper bound is exclusive, giving indexes 0 through 9 for the ten names.
-                int index = rnd.Next(0, list1.Length);
-                output = "The random restaurant chosen is " + list1[index] + ".";
+                int index = rnd.Next(0, burgerRestaurants.Length);
+                output = "The random restaurant chosen is " + burgerRestaurants[index] + ".";
             }
             else if (item.restaurantType == "pizza")
             {
                 Random rnd = new Random();
-                int index = rnd.Next(0, list2.Length);
-                output = "The random restaurant chosen is " + list2[index] + ".";
+                int index = rnd.Next(0, pizzaRestaurants.Length);
+                output = "The random restaurant chosen is " + pizzaRestaurants[index] + ".";
             }
             else if (item.restaurantType == "Mexican")
             {
                 Random rnd = new Random();
-                int index = rnd.Next(0, list3.Length);
-                output = "The random restaurant chosen is " + list3[index] + ".";
+                int index = rnd.Next(0, mexicanRestaurants.Length);
+                output = "The random restaurant chosen is " + mexicanRestaurants[index] + ".";
             }
             return output;
         }
