@@ -129,12 +129,12 @@ namespace AllMiniChallengesWebService.Controllers
         }
 
         // MiniChallenge8
+        // Initialized on every request because the controller is per request; a change to
+        // this list by any endpoint would not survive into the next call.
         public List<MiniCh8Model> studentDirectory = new List<MiniCh8Model>
         {
             new MiniCh8Model
             {
-                // Initialized on every request because the controller is per request; a change to
-                // this list by any endpoint would not survive into the next call.
                 name = "Alex Rowan",
                 email = "arowan@students.example",
                 slackName = "Alex Rowan",
